@@ -26,6 +26,7 @@ namespace Rox_eConfiguration
         }
         static Rox_eSettings()
         {
+            DatabasePath = @"C:\Rox-e";
             try
             {
                 string result = null;
@@ -55,8 +56,6 @@ namespace Rox_eConfiguration
             {
 
                 Console.WriteLine(e.Message);
-                // Failure after the folder was read still overwrites it with this default.
-                DatabasePath = @"C:\Rox-e";
             }
         }
     }

@@ -42,5 +42,7 @@ public class Rox_eSettingsTests
     {
         Load();
         Assert.Equal(@"C:\Rox-e", Rox_eSettings.DatabasePath);
+        Load("SQL", "0", "Path", @"D:\RoxData");
+        Assert.Equal(@"D:\RoxData", Rox_eSettings.DatabasePath);
     }
 }
