@@ -3,7 +3,7 @@ using Microsoft.Win32;
 using Rox_eConfiguration;
 using Xunit;
 
-public class Rox_eSettingsTests
+public class Rox_eSettingsTests : IDisposable
 {
     const string Key = @"Software\VB and VBA Program Settings\Rox-e\Database";
 
@@ -19,6 +19,8 @@ public class Rox_eSettingsTests
         }
         typeof(Rox_eSettings).TypeInitializer.Invoke(null, null);
     }
+
+    public void Dispose() => Registry.CurrentUser.DeleteSubKeyTree(Key, false);
 
     [Fact]
     public void ReadsTheSettingsFromTheKey()
