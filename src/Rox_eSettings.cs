@@ -51,10 +51,11 @@ namespace Rox_eConfiguration
                 DatabasePath = DbPath;
 
                 ConnectionStringSQL = regKey.GetValue("ConnectionSQL").ToString();
+                regKey.Close();
             }
             catch (Exception e)
             {
-
+                SQL = false;
                 Console.WriteLine(e.Message);
             }
         }

@@ -7,9 +7,9 @@ public class Rox_eSettingsTests : IDisposable
 {
     const string Key = @"Software\VB and VBA Program Settings\Rox-e\Database";
 
-    static void Load(params string[] values)
+    void Load(params string[] values)
     {
-        Registry.CurrentUser.DeleteSubKeyTree(Key, false);
+        Dispose();
         if (values.Length > 0)
         {
             RegistryKey regKey = Registry.CurrentUser.CreateSubKey(Key);
