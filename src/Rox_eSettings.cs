@@ -30,8 +30,7 @@ namespace Rox_eConfiguration
             try
             {
                 string result = null;
-                string DbPath = "";
-                DbPath = AppDomain.CurrentDomain.BaseDirectory;
+                string DbPath = AppDomain.CurrentDomain.BaseDirectory;
                 RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\VB and VBA Program Settings\Rox-e\Database");
 
                 // A missing key or value makes OpenSubKey or GetValue return null and this call
